@@ -1,0 +1,29 @@
+// Stand-in for Ion.Sdk.Ici, the instrument-connection library: a channel talks to no device,
+// it only carries what it was opened on.
+namespace Ion.Sdk.Ici
+{
+	public class InstrumentChannelTaskSource
+	{
+		public string OpenedOn { get; }
+
+		public InstrumentChannelTaskSource(string openedOn)
+		{
+			OpenedOn = openedOn;
+		}
+
+		public override string ToString()
+		{
+			return OpenedOn;
+		}
+	}
+
+	public enum TransferMode
+	{
+		Standard
+	}
+
+	public static class Settings
+	{
+		public static TransferMode DataTransferMode { get; set; }
+	}
+}
