@@ -1038,8 +1038,6 @@ namespace MainUnitForm
 				case 24:
 					initForMi3325();
 					break;
-				// Value 34 has a layout method, but it has no case in the folder-name switch
-				// below, so its files are copied to lastRun\last.
 				case 34:
 					initForMi6601();
 					break;
@@ -1062,7 +1060,7 @@ namespace MainUnitForm
 			this.button_off.Tag = ButtonID.OFF;
 
 
-			// This stays "last" for 21, 23, 34 and any unknown value. All of those runs share one
+			// This stays "last" for 21, 23 and any unknown value. All of those runs share one
 			// folder and overwrite each other.
 			string instType = "last";
 			switch (hwType)
@@ -1097,6 +1095,9 @@ namespace MainUnitForm
 				case 24:
 					instType = "MI3325"; 
 					break;
+				case 34:
+					instType = "MI6601";
+					break;
 				// 21 and 23 are listed only to keep the default name. They have no layout case
 				// above either.
 				case 21:
@@ -1112,7 +1113,7 @@ namespace MainUnitForm
 			{
 				// Example: hwType 6 gives lastRun\MI3394, and the exe copy becomes
 				// lastRun\MI3394\MI3394.exe.
-				String path = "lastRun\\"+instType;
+				String path = System.IO.Path.Combine("lastRun", instType);
 				if( System.IO.Directory.Exists( "lastRun" ) )
 				{
 					// CreateDirectory does nothing if the folder already exists. Together with
@@ -1121,21 +1122,21 @@ namespace MainUnitForm
 					String filename;
 					
 					// copy this simulator program with the given name
-					System.IO.File.Copy("MainUnitForm.exe", path+"\\"+instType+".exe", true);
+					System.IO.File.Copy("MainUnitForm.exe", System.IO.Path.Combine(path, instType+".exe"), true);
 
 					// copy the main unit, possiby used by the program
 					filename="MainUnit.dll";
 					// If a source file is missing, File.Copy throws. The copies after it are then
 					// skipped, and the exception leaves Form1_Load.
-					System.IO.File.Copy(filename,path+"\\"+filename, true);
+					System.IO.File.Copy(filename,System.IO.Path.Combine(path, filename), true);
 					
 					// copy the EEPROM, used
 					filename="EEPROM.bin";
-					System.IO.File.Copy(filename,path+"\\"+filename, true);
+					System.IO.File.Copy(filename,System.IO.Path.Combine(path, filename), true);
 
 					// copy the C-code initialization file
 					filename="MainUnit.ini";
-					System.IO.File.Copy(filename,path+"\\"+filename, true);
+					System.IO.File.Copy(filename,System.IO.Path.Combine(path, filename), true);
 				}
 			}
 		}
