@@ -31,7 +31,7 @@ namespace DataDisplayFrameWorkVisualizer
         private void DataDisplayFrameWorkVisualizerForm_Load(object sender, EventArgs e)
         {
             //default for checkbox
-            StaticVariables.ModelOrder = cbOrder.Checked ? StaticVariables.ModelOrderEnum.ById : StaticVariables.ModelOrderEnum.ByName;
+            StaticVariables.ModelOrder = cbOrder.Checked ? StaticVariables.ModelOrderEnum.ById : StaticVariables.ModelOrderEnum.ByTrx;
 
             //loading
             LoadAndDisplayRegions();
@@ -240,7 +240,7 @@ namespace DataDisplayFrameWorkVisualizer
 
         private void cbOrder_CheckedChanged(object sender, EventArgs e)
         {
-            StaticVariables.ModelOrder = cbOrder.Checked ? StaticVariables.ModelOrderEnum.ById : StaticVariables.ModelOrderEnum.ByName;
+            StaticVariables.ModelOrder = cbOrder.Checked ? StaticVariables.ModelOrderEnum.ById : StaticVariables.ModelOrderEnum.ByTrx;
             // Only the structure-object tree is rebuilt here. The other trees keep the order they
             // were loaded with.
             LoadAndDisplayStructureObjects();

@@ -20,6 +20,7 @@ namespace DataDisplayFrameWorkVisualizer
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 #pragma warning restore CA1416 // Validate platform compatibility
+                Ion.Sdk.Ddr.DataDisplayInfos.BinaryStore = new Ion.Sdk.DdrResources.BinaryStore();
                 Application.Run(new DataDisplayFrameWorkVisualizerForm());
             }
             catch(Exception e)

@@ -3,7 +3,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -38,12 +37,9 @@ namespace Tests.MainUnitForm
 			return form;
 		}
 
-		T Field<T>(string name) => (T)typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		T Field<T>(string name) => Ui.Field<T>(form, name);
 
-		static void Raise(Control control, string method, EventArgs args)
-		{
-			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
-		}
+		static void Raise(Control control, string method, EventArgs args) => Ui.Raise(control, method, args);
 
 		Color ScreenPixel(int x, int y) => ((Bitmap)Field<PictureBox>("instrumentScreen").Image).GetPixel(x, y);
 

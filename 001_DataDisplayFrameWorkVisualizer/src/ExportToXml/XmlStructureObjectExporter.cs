@@ -1,4 +1,3 @@
-using CommonMethodsLibrary.FileExport;
 using DataDisplayFrameWorkVisualizer.ExportToXml.CommonMethods;
 using Ion.Sdk.Ddr;
 using Ion.Sdk.Dto.Model.StructureObjects;
@@ -53,10 +52,10 @@ namespace DataDisplayFrameWorkVisualizer.ExportToXml
                 // Parameters
                 var parameters = structObject.ParameterInfoList.ToList();
 
-                // With SortByName, parameters and attributes are emitted by ascending Id, yet Ix
+                // With ById, parameters and attributes are emitted by ascending Id, yet Ix
                 // still holds their position in the original list. For example, Ids 7, 3 in that
                 // order are written as 3 then 7 with Ix "1" then "0".
-                if (StaticVariables.ModelOrder == ModelOrderVariables.SortByName)
+                if (StaticVariables.ModelOrder == StaticVariables.ModelOrderEnum.ById)
                 {
                     foreach (var parameter in parameters.OrderBy(e => e.Id))
                     {

@@ -14,9 +14,9 @@ namespace DataDisplayFrameWorkVisualizer.Models.CommonModels
         public object ChildObject { get; }
 
         /// <inheritdoc />
-        public DdrAttributeValue(ParameterValueInfo objectInfo, int? ix) : base(objectInfo, objectInfo.SimpleRegionInfoList)
+        public DdrAttributeValue(ParameterValueInfo objectInfo, int? index = null) : base(objectInfo, objectInfo.SimpleRegionInfoList)
         {
-            Ix = ix;
+            Ix = index;
             // IsDefault is get-only, so only this check decides it. It stays false unless the info
             // is flagged as the default value.
             if (objectInfo.IsDefaultValue)

@@ -12,7 +12,7 @@ namespace DataDisplayFrameWorkVisualizer.Models.Fuses
         /// </summary>
         public List<DdrFuseModel> Fuses { get; } = new List<DdrFuseModel>();
 
-        public DdrFuseTypeModel(IFuseTypeInfo fuseTypeInfo, IEnumerable<SimpleRegionInfo> regionInfos) : base(fuseTypeInfo, regionInfos)
+        public DdrFuseTypeModel(IFuseTypeInfo fuseTypeInfo, IEnumerable<SimpleRegionInfo> regionInfos = null) : base(fuseTypeInfo, regionInfos)
         {
         }
 

@@ -18,7 +18,7 @@ namespace DataDisplayFrameWorkVisualizer.Models.Measurements
         public List<GenericNameValue> Properties { get; set; } = new ();
 
         /// <inheritdoc />
-        public DdrMeasurementParameterModel(IParameterInfo objectInfo, IEnumerable<SimpleRegionInfo> regions,
+        public DdrMeasurementParameterModel(IParameterInfo objectInfo, IEnumerable<SimpleRegionInfo> regions = null,
             int? ix = null) : base(objectInfo, regions, ix)
         {
         }

@@ -13,7 +13,7 @@ namespace DataDisplayFrameWorkVisualizer.Models.Measurements
         /// </summary>
         public List<DdrLimitWithComparer> LimitsWithComparers { get; }
 
-        public DdrMeasurementResultModel(MeasurementResultInfo objectInfo, IEnumerable<SimpleRegionInfo> regions,
+        public DdrMeasurementResultModel(MeasurementResultInfo objectInfo, IEnumerable<SimpleRegionInfo> regions = null,
             int? ix = null) : base(objectInfo, regions, ix)
         {
             LimitsWithComparers = new List<DdrLimitWithComparer>();

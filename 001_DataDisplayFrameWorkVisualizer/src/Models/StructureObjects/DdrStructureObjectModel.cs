@@ -28,7 +28,7 @@ namespace DataDisplayFrameWorkVisualizer.Models.StructureObjects
         }
 
         /// <inheritdoc />
-        public DdrStructureObjectModel(StructureObjectInfo objectInfo, int? ix = null) : base(objectInfo, null, ix)
+        public DdrStructureObjectModel(StructureObjectInfo objectInfo, int? index = null) : base(objectInfo, null, index)
         {
             Init();
         }

@@ -10,8 +10,8 @@ namespace DataDisplayFrameWorkVisualizer.Models.StructureObjects
         public bool IsNamingParameter { get; set; }
 
         /// <inheritdoc />
-        public DdrStructureParameterModel(IParameterInfo objectInfo, IEnumerable<SimpleRegionInfo> regions,
-            int? ix = null) : base(objectInfo, regions, ix)
+        public DdrStructureParameterModel(IParameterInfo objectInfo, IEnumerable<SimpleRegionInfo> regions = null,
+            int? index = null) : base(objectInfo, regions, index)
         {
         }
 

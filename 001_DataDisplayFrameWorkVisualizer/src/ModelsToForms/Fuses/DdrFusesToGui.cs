@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Linq;
 using BrightIdeasSoftware;
 using DataDisplayFrameWorkVisualizer.Models.Fuses;
-using DataDisplayFrameWorkVisualizer.ModelsToForms.BaseClasses;
 using DataDisplayFrameWorkVisualizer.ModelsToForms.Other;
 using Ion.Sdk.Ddr;
 

@@ -8,7 +8,6 @@ using DataDisplayFrameWorkVisualizer.Models.Measurements;
 using DataDisplayFrameWorkVisualizer.ModelsToForms.Other;
 using Ion.Sdk.Ddr;
 using Ion.Sdk.Ddr.Models.CommonModels;
-using Ion.Sdk.Ddr.Models.MeasurementModels;
 
 namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
 {

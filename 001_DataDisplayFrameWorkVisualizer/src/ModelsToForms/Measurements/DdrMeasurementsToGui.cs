@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using DataDisplayFrameWorkVisualizer.Models.Measurements;
-using DataDisplayFrameWorkVisualizer.ModelsToForms.BaseClasses;
 using DataDisplayFrameWorkVisualizer.ModelsToForms.Other;
 using Ion.Sdk.Ddr;
 

@@ -125,7 +125,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
                 var paramaters = structureObject.ParameterInfoList.ToList();
                 // ById iterates sorted by Id; otherwise source order is kept. The index passed
                 // down is the source position in both cases.
-                if (StaticVariables.ModelOrder == SortModelBy.ById)
+                if (StaticVariables.ModelOrder == StaticVariables.ModelOrderEnum.ById)
                 {
                     foreach (var parameter in paramaters.OrderBy(e => e.Id))
                     {
@@ -179,7 +179,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
             var values = parameterInfo.ValueInfoList.ToList();
 
             // Both branches apply the same region filter. Only the iteration order differs.
-            if (StaticVariables.ModelOrder == SortModelBy.ById)
+            if (StaticVariables.ModelOrder == StaticVariables.ModelOrderEnum.ById)
             {
                 foreach (ParameterValueInfo value in values.OrderBy(e => e.Id))
                 {

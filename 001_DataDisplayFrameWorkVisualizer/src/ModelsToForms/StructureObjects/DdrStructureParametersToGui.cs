@@ -40,7 +40,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
                     // order, whatever order the values are added in.
                     var valueInfos = pi.ValueInfoList.ToList();
 
-                    if (StaticVariables.ModelOrder == ModelOrder.ById)
+                    if (StaticVariables.ModelOrder == StaticVariables.ModelOrderEnum.ById)
                     {
                         foreach (ParameterValueInfo valueInfo in valueInfos.OrderBy(e => e.Id))
                         {
