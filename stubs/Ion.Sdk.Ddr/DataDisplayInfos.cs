@@ -19,7 +19,7 @@ namespace Ion.Sdk.Ddr
 
 	public static class DataDisplayInfos
 	{
-		public const string DataFileName = "DataDisplayInfos.json";
+		private const string DataFileName = "DataDisplayInfos.json";
 
 		private static Catalogue catalogue;
 

@@ -4,16 +4,16 @@ namespace Ion.Sdk.Ici
 {
 	public class InstrumentChannelTaskSource
 	{
-		public string OpenedOn { get; }
+		private readonly string openedOn;
 
-		public InstrumentChannelTaskSource(string openedOn)
+		internal InstrumentChannelTaskSource(string openedOn)
 		{
-			OpenedOn = openedOn;
+			this.openedOn = openedOn;
 		}
 
 		public override string ToString()
 		{
-			return OpenedOn;
+			return openedOn;
 		}
 	}
 

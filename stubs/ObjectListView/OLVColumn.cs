@@ -14,7 +14,7 @@ namespace BrightIdeasSoftware
 		public bool ShowTextInHeader { get; set; }
 		public bool Sortable { get; set; }
 
-		public string GetText(object rowObject)
+		internal string GetText(object rowObject)
 		{
 			return AspectGetter?.Invoke(rowObject)?.ToString() ?? rowObject?.ToString() ?? string.Empty;
 		}

@@ -27,7 +27,7 @@ namespace BrightIdeasSoftware
 		internal int Depth { get; set; }
 		internal bool CanExpand { get; set; }
 		internal bool Expanded { get; set; }
-		public object RowObject { get; internal set; }
+		internal object RowObject { get; set; }
 	}
 
 	public class TreeRenderer
@@ -43,7 +43,6 @@ namespace BrightIdeasSoftware
 		{
 			View = View.Details;
 			FullRowSelect = true;
-			base.VirtualMode = false;
 		}
 
 		public List<OLVColumn> AllColumns { get; } = new List<OLVColumn>();
