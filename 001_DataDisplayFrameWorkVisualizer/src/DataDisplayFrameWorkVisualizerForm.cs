@@ -221,7 +221,7 @@ namespace DataDisplayFrameWorkVisualizer
 
         private string SelectOutputFolder(string startingPath)
         {
-            var fbd = new FolderBrowserDialog
+            using var fbd = new FolderBrowserDialog
             {
                 Description = @"Select a folder for the xml files:",
                 ShowNewFolderButton = true,

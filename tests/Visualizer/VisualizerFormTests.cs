@@ -48,16 +48,19 @@ namespace Tests.Visualizer
 		}
 
 		[Theory]
-		[InlineData(null, new[] { 200, 201 })]
-		[InlineData("Region=2-1\n", new[] { 200 })]
-		[InlineData("; Region=not-a-mask\nRegion=2-1\n", new[] { 200 })]
-		[InlineData("Region=2-1\nRegion=2\n", new[] { 200, 201 })]
-		public void RegionMaskFileLimitsTheMeasurementTabs(string regionMaskFile, int[] measurementIds)
+		[InlineData(null, new[] { 200, 201 }, new[] { 600 })]
+		[InlineData("Region=2-1\n", new[] { 200 }, new[] { 600 })]
+		[InlineData("; Region=not-a-mask\nRegion=2-1\n", new[] { 200 }, new[] { 600 })]
+		[InlineData("Region=2-1\nRegion=2\n", new[] { 200, 201 }, new[] { 600 })]
+		// Slovenia keeps the child inspection 601 but not its parent 600: the child becomes a root.
+		[InlineData("Region=1-4\n", new[] { 200, 201 }, new[] { 601 })]
+		public void RegionMaskFileLimitsTheMeasurementTabs(string regionMaskFile, int[] measurementIds, int[] rootInspectionIds)
 		{
 			Start(regionMaskFile);
 
-			var shown = Texts(Tree("treeListViewMeasMeas")).Select(text => int.Parse(text.Substring(4, 3)));
-			Assert.Equal(measurementIds, shown.ToArray());
+			int[] Shown(string tree) => Texts(Tree(tree)).Select(text => int.Parse(text.Substring(4, 3))).ToArray();
+			Assert.Equal(measurementIds, Shown("treeListViewMeasMeas"));
+			Assert.Equal(rootInspectionIds, Shown("treeListViewMeasInspections"));
 		}
 
 		[Fact]

@@ -94,8 +94,9 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
 
         protected override void TreeListView_FormatRow(object sender, FormatRowEventArgs e)
         {
-            // Font is reset on every row, so rows reused by the view do not keep an earlier style.
-            e.Item.Font = new Font(e.Item.Font, FontStyle.Regular);
+            // Font is reset on every row, so rows reused by the view do not keep an earlier style;
+            // a new Font is made only for a row that is not regular yet.
+            if (e.Item.Font.Style != FontStyle.Regular) e.Item.Font = new Font(e.Item.Font, FontStyle.Regular);
 
             if (e.Model is DdrMeasurementStreamModel)
                 e.Item.ForeColor = Color.OrangeRed;

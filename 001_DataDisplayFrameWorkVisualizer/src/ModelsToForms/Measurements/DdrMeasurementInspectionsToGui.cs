@@ -100,10 +100,10 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
             // its child is still found.
             foreach (var measInspectionModel in measurementInspectionModels.Where(e => e.DdrModel.ParentInspectionInfoId != null))
             {
-                // Single throws when the parent was filtered out by the region mask or its id
-                // occurs twice, so a child must share a region with its parent.
-                var measInspectionModelParent = measurementInspectionModels.Single(e => e.DdrModel.Id == measInspectionModel.DdrModel.ParentInspectionInfoId);
-                measInspectionModelParent.Children.Add(measInspectionModel);
+                // A parent filtered out by the region mask gives null, so the child is shown as a
+                // root; SingleOrDefault throws only when the parent's id occurs twice.
+                var measInspectionModelParent = measurementInspectionModels.SingleOrDefault(e => e.DdrModel.Id == measInspectionModel.DdrModel.ParentInspectionInfoId);
+                measInspectionModelParent?.Children.Add(measInspectionModel);
                 measInspectionModel.Parent = measInspectionModelParent;
             }
 

@@ -224,8 +224,9 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
 
         protected override void TreeListView_FormatRow(object sender, FormatRowEventArgs e)
         {
-            // Every row is reset to regular style, and a new Font is created per formatted row.
-            e.Item.Font = new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular);
+            // Every row is reset to regular style; a new Font is created only for a row that is not
+            // regular yet.
+            if (e.Item.Font.Style != System.Drawing.FontStyle.Regular) e.Item.Font = new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular);
 
             // Only parameter rows are recolored: naming parameters brown, the rest dark blue.
             if (!(e.Model is DdrStructureParameterModel paramaterModel)) return;
