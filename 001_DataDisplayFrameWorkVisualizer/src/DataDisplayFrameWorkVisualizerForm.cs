@@ -145,9 +145,9 @@ namespace DataDisplayFrameWorkVisualizer
                 // The text is rebuilt on every selection change, so an empty selection leaves it
                 // blank.
                 textBoxRegionCalculator.Text = "";
-                foreach (var regionCalculatorp in calculators)
+                foreach (var regionCalculator in calculators)
                 {
-                    textBoxRegionCalculator.Text += $@"{regionCalculatorp.Id}-{regionCalculatorp.MaskVal}{Environment.NewLine}";
+                    textBoxRegionCalculator.Text += $@"{regionCalculator.Id}-{regionCalculator.MaskVal}{Environment.NewLine}";
                 }
             };
         }

@@ -50,9 +50,9 @@ namespace DataDisplayFrameWorkVisualizer.Models.CommonModels
 
                 // Single throws if the master is not among the top-level regions or appears twice,
                 // e.g. a child whose master is itself a child.
-                var parrent = final.Single(x => x.DdrModel.Id == childRegion.MasterRegionInfoId);
+                var parent = final.Single(x => x.DdrModel.Id == childRegion.MasterRegionInfoId);
 
-                parrent.ChildRegions.Add(new DdrRegionModel(childRegion));
+                parent.ChildRegions.Add(new DdrRegionModel(childRegion));
             }
 
 

@@ -23,15 +23,15 @@ namespace DataDisplayFrameWorkVisualizer.Models.Helpers
         /// </summary>
         public static string IdNameAndRegionsToString(int id, string name, IEnumerable<DdrRegionModel> regions, int? ix = null)
         {
-            var ret = string.Empty;
+            var regionsText = string.Empty;
             if(regions != null)
-                ret = " {R:" + string.Join("|", regions.Select(e => $"{e.DdrModel.Id}-{e.ChildMaskValue}")) + "}" ;
+                regionsText = " {R:" + string.Join("|", regions.Select(e => $"{e.DdrModel.Id}-{e.ChildMaskValue}")) + "}" ;
 
-            var ret2 = String.Empty;
+            var ixText = String.Empty;
             if (ix != null)
-                ret2 = $"[Ix:{ix:D3}]";
+                ixText = $"[Ix:{ix:D3}]";
             
-            return $"[Id:{id:D3}]{ret2} {name}{ret}";
+            return $"[Id:{id:D3}]{ixText} {name}{regionsText}";
         }
 
         public static string IdNameAndRegionsToString(int id, string name)

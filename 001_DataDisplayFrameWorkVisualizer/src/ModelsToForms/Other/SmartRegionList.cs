@@ -18,20 +18,20 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Other
         {
             // SingleOrDefault throws if the list holds two entries with the same id, so ids must
             // be unique here.
-            var foo = this.SingleOrDefault(x => x.DdrModel.Id == region.DdrModel.Id);
-            if (foo == null) return false;
+            var maskRegion = this.SingleOrDefault(x => x.DdrModel.Id == region.DdrModel.Id);
+            if (maskRegion == null) return false;
             // Same id is not enough; for example child masks 0b0101 and 0b0010 share no bit, so
             // the region is treated as absent.
-            if ((foo.ChildMaskValue & region.ChildMaskValue) == 0) return false;
+            if ((maskRegion.ChildMaskValue & region.ChildMaskValue) == 0) return false;
 
             return true;
         }
 
         public bool ContainsRegion(SimpleRegionInfo region)
         {
-            var foo = this.SingleOrDefault(x => x.DdrModel.Id == region.Id);
-            if (foo == null) return false;
-            if ((foo.ChildMaskValue & region.ChildMask) == 0) return false;
+            var maskRegion = this.SingleOrDefault(x => x.DdrModel.Id == region.Id);
+            if (maskRegion == null) return false;
+            if ((maskRegion.ChildMaskValue & region.ChildMask) == 0) return false;
 
             return true;
         }
@@ -43,9 +43,9 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Other
         {
             foreach (var dataBaseRegion in regions)
             {
-                var foo = this.SingleOrDefault(x => x.DdrModel.Id == dataBaseRegion.DdrModel.Id);
-                if (foo == null) return false;
-                if ((foo.ChildMaskValue & dataBaseRegion.ChildMaskValue) == 0) return false;
+                var maskRegion = this.SingleOrDefault(x => x.DdrModel.Id == dataBaseRegion.DdrModel.Id);
+                if (maskRegion == null) return false;
+                if ((maskRegion.ChildMaskValue & dataBaseRegion.ChildMaskValue) == 0) return false;
             }
 
             return true;
