@@ -27,17 +27,17 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms
             // Runs from the base constructor. Derived overrides, such as the expanders and
             // FormatRow, are wired before the derived constructor body runs, so they must not
             // depend on fields set there.
-            SetupStatusesInfoObjectsTreeListView();
+            SetupTreeListView();
         }
 
-        private void SetupStatusesInfoObjectsTreeListView()
+        private void SetupTreeListView()
         {
             ObjListView.FormatRow += TreeListView_FormatRow;
 
             ObjListView.HideSelection = false;
             SetColorsToObjectListView();
-            StatusObjectsTreeListViewExpanders(ObjListView);
-            RegionObjectsTreeListViewExpandersAspects();
+            SetupTreeListViewExpanders(ObjListView);
+            SetupNameColumnAspectGetter();
 
         }
 
@@ -59,7 +59,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms
         }
 
 
-        protected abstract void StatusObjectsTreeListViewExpanders(TreeListView listView);
+        protected abstract void SetupTreeListViewExpanders(TreeListView listView);
 
 
         protected virtual void TreeListView_FormatRow(object sender, FormatRowEventArgs e)
@@ -73,7 +73,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms
         }
 
 
-        protected void RegionObjectsTreeListViewExpandersAspects()
+        protected void SetupNameColumnAspectGetter()
         {
             // A non-blank result from the derived TreeListViewAspectGetter wins. Otherwise the row
             // type decides the text.

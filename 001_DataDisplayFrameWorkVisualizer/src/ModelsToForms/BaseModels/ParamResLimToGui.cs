@@ -20,7 +20,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.BaseModels
         {
         }
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             listView.CanExpandGetter = model => GetChildren(model).Count > 0;
             listView.ChildrenGetter = model => GetChildren(model);

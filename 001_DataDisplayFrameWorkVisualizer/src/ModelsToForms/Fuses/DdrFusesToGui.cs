@@ -33,13 +33,13 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Fuses
 
         #region private methods
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             listView.CanExpandGetter =
                 delegate (object model)
                 {
                     // test if parent
-                    if ((model as DdrFuseTypeModel) != null && (model as DdrFuseTypeModel).Fuses.Any())
+                    if (model is DdrFuseTypeModel fuseType && fuseType.Fuses.Any())
                     {
                         return true;
                     }
@@ -50,9 +50,9 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Fuses
             listView.ChildrenGetter = delegate (object model)
             {
                 // creates the child model collection
-                if ((model as DdrFuseTypeModel) != null && (model as DdrFuseTypeModel).Fuses.Any())
+                if (model is DdrFuseTypeModel fuseType && fuseType.Fuses.Any())
                 {
-                    return new ArrayList((model as DdrFuseTypeModel).Fuses);
+                    return new ArrayList(fuseType.Fuses);
                 }
 
                 return new ArrayList();

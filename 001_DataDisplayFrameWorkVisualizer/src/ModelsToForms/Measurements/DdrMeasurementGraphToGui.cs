@@ -21,7 +21,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
             SetData(CreateDdrModel(StaticVariables.DisplayRegionMask).OrderBy(e => e.DdrModel.Id));
         }
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             // Every graph row can expand; other rows expand only when they hold at least one
             // child, so empty streams or axes show no expander.

@@ -21,7 +21,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
             SetData(CreateDdrModel(StaticVariables.DisplayRegionMask).OrderBy(e => e.DdrModel.Id).ToList());
         }
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             // An inspection always expands because its properties list is always added as a child,
             // even when empty.
@@ -61,11 +61,11 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
 
                 var miModels = model as List<DdrMeasurementInspectionModel>;
                 if (miModels?.Any() ?? false)
-                    return new ArrayList((ICollection)miModels);
+                    return new ArrayList(miModels);
 
                 var properties = model as List<GenericNameValue>;
                 if (properties?.Any() ?? false)
-                    return new ArrayList((ICollection)properties);
+                    return new ArrayList(properties);
 
                 return new ArrayList();
             };

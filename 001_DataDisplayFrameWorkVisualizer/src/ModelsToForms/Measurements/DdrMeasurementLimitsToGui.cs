@@ -25,7 +25,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
 
         protected sealed override List<DdrMeasurementLimitModel> CreateDdrModel(SmartRegionList regionMask)
         {
-            var recipeModels = new List<DdrMeasurementLimitModel>();
+            var limitModels = new List<DdrMeasurementLimitModel>();
             foreach (MeasurementResultLimitInfo ddrModel in DataDisplayInfos.MeasurementResultLimitInfoList)
             {
                 if (regionMask.ContainsAnyOfRegions(ddrModel.SimpleRegionInfoList))
@@ -44,10 +44,10 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
                     ddrMeasurementLimitModel.ParameterProperties.Add(new DdrParamResLimitPropertie("Data-Type", ddrModel.ValueDataType.Name));
                     ddrMeasurementLimitModel.ParameterProperties.Add(new DdrParamResLimitPropertie("Unit", ddrModel.Unit.CodedValue));
 
-                    recipeModels.Add(ddrMeasurementLimitModel);
+                    limitModels.Add(ddrMeasurementLimitModel);
                 }
             }
-            return recipeModels;
+            return limitModels;
         }
     }
 }

@@ -31,15 +31,15 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
         /// </summary>
         protected sealed override List<DdrMeasurementParameterModel> CreateDdrModel(SmartRegionList regionMask)
         {
-            var recipeModels = new List<DdrMeasurementParameterModel>();
+            var parameterModels = new List<DdrMeasurementParameterModel>();
             foreach (ParameterInfo measParam in DataDisplayInfos.MeasurementParameterInfoList)
             {
                 if (regionMask.ContainsAnyOfRegions(measParam.SimpleRegionInfoList))
                 {
-                    recipeModels.Add(CreateSingleModel(measParam, regionMask));
+                    parameterModels.Add(CreateSingleModel(measParam, regionMask));
                 }
             }
-            return recipeModels;
+            return parameterModels;
         }
 
         private static DdrMeasurementParameterModel CreateSingleModel(ParameterInfo measParam,

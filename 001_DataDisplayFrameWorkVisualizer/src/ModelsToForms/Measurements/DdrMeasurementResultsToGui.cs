@@ -17,7 +17,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
 
         public DdrMeasurementResultsToGui(TreeListView listView, OLVColumn column) : base(listView, column)
         {
-            SetColor(Color.DarkCyan);
+            SetColor(TreeViewColor);
 
             // Results are sorted by Id before display; building keeps the source list order.
             SetData(CreateDdrModel(StaticVariables.DisplayRegionMask).OrderBy(e => e.DdrModel.Id));
@@ -25,28 +25,28 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
 
         protected sealed override List<DdrMeasurementResultModel> CreateDdrModel(SmartRegionList regionMask)
         {
-            var recipeModels = new List<DdrMeasurementResultModel>();
+            var resultModels = new List<DdrMeasurementResultModel>();
             foreach (MeasurementResultInfo ddrModel in DataDisplayInfos.MeasurementResultInfoList)
             {
                 if (regionMask.ContainsAnyOfRegions(ddrModel.SimpleRegionInfoList))
                 {
-                    var ddrMeasurementLimitModel = new DdrMeasurementResultModel(ddrModel, ddrModel.SimpleRegionInfoList);
+                    var ddrMeasurementResultModel = new DdrMeasurementResultModel(ddrModel, ddrModel.SimpleRegionInfoList);
                     foreach (ParameterValueInfo measInfoValueInfo in ddrModel.ValueInfoList)
                     {
                         // Each value is shown only if one of its regions is in the mask, even when
                         // the result itself matches.
                         if (regionMask.ContainsAnyOfRegions(measInfoValueInfo.SimpleRegionInfoList))
-                            ddrMeasurementLimitModel.AttributeValues.Add(new DdrAttributeValue(measInfoValueInfo));
+                            ddrMeasurementResultModel.AttributeValues.Add(new DdrAttributeValue(measInfoValueInfo));
                     }
 
                     // Only data type and unit are listed for results.
-                    ddrMeasurementLimitModel.ParameterProperties.Add(new DdrParamResLimitPropertie("Data-Type", ddrModel.ValueDataType.Name));
-                    ddrMeasurementLimitModel.ParameterProperties.Add(new DdrParamResLimitPropertie("Unit", ddrModel.Unit.CodedValue));
+                    ddrMeasurementResultModel.ParameterProperties.Add(new DdrParamResLimitPropertie("Data-Type", ddrModel.ValueDataType.Name));
+                    ddrMeasurementResultModel.ParameterProperties.Add(new DdrParamResLimitPropertie("Unit", ddrModel.Unit.CodedValue));
 
-                    recipeModels.Add(ddrMeasurementLimitModel);
+                    resultModels.Add(ddrMeasurementResultModel);
                 }
             }
-            return recipeModels;
+            return resultModels;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Windows.Forms;
 using BrightIdeasSoftware;
 using DataDisplayFrameWorkVisualizer.Models.Measurements;
 using DataDisplayFrameWorkVisualizer.ModelsToForms.Other;
@@ -35,7 +34,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
 
         #region private methods
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             listView.CanExpandGetter =
                 delegate(object model)
@@ -44,11 +43,11 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
                     if (model is DdrMeasurementModel) return true;
                     // Only non-empty groups are expandable, but a measurement always is, because
                     // it always has its four group nodes, even when they are empty.
-                    if ((model as ResultMeasList) != null && (model as ResultMeasList).Any()) return true;
-                    if ((model as SubResultMeasList) != null && (model as SubResultMeasList).Any()) return true;
-                    if ((model as ParameterMeasList) != null && (model as ParameterMeasList).Any()) return true;
-                    if ((model as GraphMeasList) != null && (model as GraphMeasList).Any()) return true;
-                    if ((model as DdrMeasurementResultModel) != null && (model as DdrMeasurementResultModel).LimitsWithComparers.Any()) return true;
+                    if (model is ResultMeasList results && results.Any()) return true;
+                    if (model is SubResultMeasList subResults && subResults.Any()) return true;
+                    if (model is ParameterMeasList parameters && parameters.Any()) return true;
+                    if (model is GraphMeasList graphs && graphs.Any()) return true;
+                    if (model is DdrMeasurementResultModel result && result.LimitsWithComparers.Any()) return true;
 
                     return false;
                 };
@@ -56,44 +55,44 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
             listView.ChildrenGetter = delegate(object model)
             {
                 // creates the child model collection
-                if (model is DdrMeasurementModel)
+                if (model is DdrMeasurementModel measurement)
                 {
                     // Group order here decides the display order under each measurement; the list
                     // objects themselves become rows, labelled by TreeListViewAspectGetter.
                     return new ArrayList
                     {
-                        (model as DdrMeasurementModel).Results,
-                        (model as DdrMeasurementModel).SubResults,
-                        (model as DdrMeasurementModel).Parameters,
-                        (model as DdrMeasurementModel).Graphs
+                        measurement.Results,
+                        measurement.SubResults,
+                        measurement.Parameters,
+                        measurement.Graphs
                     };
                 }
 
-                if ((model as ResultMeasList) != null && (model as ResultMeasList).Any())
+                if (model is ResultMeasList results && results.Any())
                 {
-                    return new ArrayList(model as ResultMeasList);
+                    return new ArrayList(results);
                 }
 
-                if ((model as SubResultMeasList) != null && (model as SubResultMeasList).Any())
+                if (model is SubResultMeasList subResults && subResults.Any())
                 {
-                    return new ArrayList(model as SubResultMeasList);
+                    return new ArrayList(subResults);
                 }
 
-                if ((model as ParameterMeasList) != null && (model as ParameterMeasList).Any())
+                if (model is ParameterMeasList parameters && parameters.Any())
                 {
-                    return new ArrayList(model as ParameterMeasList);
+                    return new ArrayList(parameters);
                 }
 
-                if ((model as GraphMeasList) != null && (model as GraphMeasList).Any())
+                if (model is GraphMeasList graphs && graphs.Any())
                 {
-                    return new ArrayList(model as GraphMeasList);
+                    return new ArrayList(graphs);
                 }
 
                 // Limits are only ever attached to result models, so this branch is what makes the
                 // fourth tree level.
-                if ((model as DdrMeasurementResultModel) != null && (model as DdrMeasurementResultModel).LimitsWithComparers.Any())
+                if (model is DdrMeasurementResultModel result && result.LimitsWithComparers.Any())
                 {
-                    return new ArrayList((model as DdrMeasurementResultModel).LimitsWithComparers);
+                    return new ArrayList(result.LimitsWithComparers);
                 }
 
                 // Leaf rows get an empty list rather than null.
@@ -230,23 +229,23 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Measurements
             // kind of item looks the same everywhere.
             if (e.Model is ResultMeasList || e.Model is SubResultMeasList || e.Model is DdrMeasurementResultModel)
             {
-                (e.Item as ListViewItem).ForeColor = DdrMeasurementResultsToGui.TreeViewColor;
+                e.Item.ForeColor = DdrMeasurementResultsToGui.TreeViewColor;
             }
 
             if (e.Model is ParameterMeasList || e.Model is DdrMeasurementParameterModel)
             {
-                (e.Item as ListViewItem).ForeColor = DdrMeasurementParametersToGui.TreeViewColor;
+                e.Item.ForeColor = DdrMeasurementParametersToGui.TreeViewColor;
             }
 
             if (e.Model is GraphMeasList || e.Model is DdrMeasurementGraphModel)
             {
-                (e.Item as ListViewItem).ForeColor = DdrMeasurementGraphToGui.TreeViewColor;
+                e.Item.ForeColor = DdrMeasurementGraphToGui.TreeViewColor;
             }
 
             // Matches a plain List of limits as well as single limits.
             if (e.Model is List<DdrLimitWithComparer> || e.Model is DdrLimitWithComparer)
             {
-                (e.Item as ListViewItem).ForeColor = DdrMeasurementLimitsToGui.TreeViewColor;
+                e.Item.ForeColor = DdrMeasurementLimitsToGui.TreeViewColor;
             }
         }
 

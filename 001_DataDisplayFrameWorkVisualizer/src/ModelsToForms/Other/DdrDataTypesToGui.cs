@@ -13,7 +13,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Other
             SetData(CreateDdrModel(null));
         }
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
         }
 

@@ -22,15 +22,15 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Other
             SetData(CreateDdrModel(StaticVariables.DisplayRegionMask));
         }
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             // A region row shows an expander only when it has child regions, matching what
             // ChildrenGetter returns.
             listView.CanExpandGetter =
                 delegate (object model)
                 {
-                    var generalStatusModel = model as DdrRegionModel;
-                    if (generalStatusModel?.ChildRegions.Any() ?? false)
+                    var regionModel = model as DdrRegionModel;
+                    if (regionModel?.ChildRegions.Any() ?? false)
                         return true;
 
                     return false;
@@ -42,7 +42,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Other
             {
                 var regionModel = model as DdrRegionModel;
                 if (regionModel?.ChildRegions.Any() ?? false)
-                    return new ArrayList((ICollection)regionModel.ChildRegions);
+                    return new ArrayList(regionModel.ChildRegions);
 
                 return new ArrayList();
             };

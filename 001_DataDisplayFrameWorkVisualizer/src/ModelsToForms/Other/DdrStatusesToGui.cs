@@ -24,7 +24,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.Other
         {
         }
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             // Statuses form a flat list, so no row can expand.
             listView.CanExpandGetter =

@@ -21,7 +21,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
         }
 
 
-        protected override void StatusObjectsTreeListViewExpanders(TreeListView listView)
+        protected override void SetupTreeListViewExpanders(TreeListView listView)
         {
             listView.CanExpandGetter = delegate (object model)
             {
@@ -44,13 +44,13 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
                     return true;
                 }
 
-                if (model is DdrStructureParameterModel params1 && ObjListView.GetParent(params1) is DdrStructureObjectModel)
+                if (model is DdrStructureParameterModel parameterOfObject && ObjListView.GetParent(parameterOfObject) is DdrStructureObjectModel)
                 {
                     return true;
                 }
 
                 // A parameter with attribute values can expand to show them.
-                if (model is DdrStructureParameterModel params2 && params2.AttributeValues.Any())
+                if (model is DdrStructureParameterModel parameterWithValues && parameterWithValues.AttributeValues.Any())
                 {
                     return true;
                 }
@@ -114,29 +114,29 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
             {
                 var ddrNode = new DdrStructureObjectModel(structureObject, index: structureObjects.IndexOf(structureObject));
 
-                foreach (var parrentInfo in structureObject.ParentInfoList)
+                foreach (var parentInfo in structureObject.ParentInfoList)
                 {
                     // A possible parent is kept only if its regions overlap the mask.
-                    if (regionMask.ContainsAnyOfRegions(parrentInfo.SimpleRegionInfoList))
+                    if (regionMask.ContainsAnyOfRegions(parentInfo.SimpleRegionInfoList))
                     {
-                        ddrNode.PossibleParrents.Add(new DdrStructureObjectModelParrent(parrentInfo.StructureObjectId, parrentInfo.SimpleRegionInfoList));
+                        ddrNode.PossibleParrents.Add(new DdrStructureObjectModelParrent(parentInfo.StructureObjectId, parentInfo.SimpleRegionInfoList));
                     }
                 }
-                var paramaters = structureObject.ParameterInfoList.ToList();
+                var parameters = structureObject.ParameterInfoList.ToList();
                 // ById iterates sorted by Id; otherwise source order is kept. The index passed
                 // down is the source position in both cases.
                 if (StaticVariables.ModelOrder == StaticVariables.ModelOrderEnum.ById)
                 {
-                    foreach (var parameter in paramaters.OrderBy(e => e.Id))
+                    foreach (var parameter in parameters.OrderBy(e => e.Id))
                     {
-                        LoadParameters(regionMask, parameter, paramaters, ddrNode);
+                        LoadParameters(regionMask, parameter, parameters, ddrNode);
                     }
                 }
                 else
                 {
-                    foreach (var parameter in paramaters)
+                    foreach (var parameter in parameters)
                     {
-                        LoadParameters(regionMask, parameter, paramaters, ddrNode);
+                        LoadParameters(regionMask, parameter, parameters, ddrNode);
                     }
                 }
 
@@ -146,7 +146,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
                 {
                     // SingleOrDefault throws if two kept parameters share the naming id.
                     var namingParameter = ddrNode.Parameters
-                        .SingleOrDefault(x => (x.DdrModel).Id == structureObject.ObjectNamingParameterInfo.Id);
+                        .SingleOrDefault(x => x.DdrModel.Id == structureObject.ObjectNamingParameterInfo.Id);
 
                     if (namingParameter != null)
                     {
@@ -172,10 +172,10 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
                 return;
             }
 
-            var region = new DdrStructureParameterModel(parameterInfo, index: parameterInfos.IndexOf(parameterInfo));
+            var parameterModel = new DdrStructureParameterModel(parameterInfo, index: parameterInfos.IndexOf(parameterInfo));
             // Added before its values are filtered, so a parameter with no matching values still
             // appears.
-            model.Parameters.Add(region);
+            model.Parameters.Add(parameterModel);
             var values = parameterInfo.ValueInfoList.ToList();
 
             // Both branches apply the same region filter. Only the iteration order differs.
@@ -186,7 +186,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
                     if (regionMask.ContainsAnyOfRegions(value.SimpleRegionInfoList))
                     {
                         // Index is the value's position in the unsorted list.
-                        region.AttributeValues.Add(new DdrAttributeValue(value, index: values.IndexOf(value)));
+                        parameterModel.AttributeValues.Add(new DdrAttributeValue(value, index: values.IndexOf(value)));
                     }
                 }
             }
@@ -196,7 +196,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
                 {
                     if (regionMask.ContainsAnyOfRegions(value.SimpleRegionInfoList))
                     {
-                        region.AttributeValues.Add(new DdrAttributeValue(value, index: values.IndexOf(value)));
+                        parameterModel.AttributeValues.Add(new DdrAttributeValue(value, index: values.IndexOf(value)));
                     }
                 }
             }
@@ -229,9 +229,9 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms.StructureObjects
             if (e.Item.Font.Style != System.Drawing.FontStyle.Regular) e.Item.Font = new System.Drawing.Font(e.Item.Font, System.Drawing.FontStyle.Regular);
 
             // Only parameter rows are recolored: naming parameters brown, the rest dark blue.
-            if (!(e.Model is DdrStructureParameterModel paramaterModel)) return;
+            if (!(e.Model is DdrStructureParameterModel parameterModel)) return;
 
-            e.Item.ForeColor = paramaterModel.IsNamingParameter ? System.Drawing.Color.Brown : System.Drawing.Color.DarkBlue;
+            e.Item.ForeColor = parameterModel.IsNamingParameter ? System.Drawing.Color.Brown : System.Drawing.Color.DarkBlue;
         }
 
 
