@@ -13,7 +13,7 @@ namespace DataDisplayFrameWorkVisualizer.ExportToXml
 
         public void Export(string folder)
         {
-            File.WriteAllText(Path.Combine(folder, MeasurementsFileName), new XmlMeasurementExporter().ExporMeasurements(StaticVariables.LangInf));
+            File.WriteAllText(Path.Combine(folder, MeasurementsFileName), new XmlMeasurementExporter().ExportMeasurements(StaticVariables.LangInf));
             File.WriteAllText(Path.Combine(folder, StructureObjectsFileName), new XmlStructureObjectExporter().ExportStructureObjects(StaticVariables.LangInf));
         }
     }

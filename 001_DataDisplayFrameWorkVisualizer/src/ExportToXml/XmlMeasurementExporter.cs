@@ -13,7 +13,7 @@ namespace DataDisplayFrameWorkVisualizer.ExportToXml;
 public class XmlMeasurementExporter
 {
     /// <param name="languageInfo">The language info.</param>
-    public string ExporMeasurements(LanguageInfo languageInfo)
+    public string ExportMeasurements(LanguageInfo languageInfo)
     {
         // Builds one Structure per call from the global DataDisplayInfos catalogue; nothing is
         // cached, so each call re-reads the current catalogue and re-translates every text into
@@ -22,18 +22,17 @@ public class XmlMeasurementExporter
         // Measurements, parameters, sub-parameters, results, sub-results and value infos are all
         // ordered by Id so the XML is stable across runs; limits, graphs, streams and axes keep
         // their catalogue order.
-        var mis = DataDisplayInfos.MeasurementInfoList.OrderBy(x => x.Id);
-        foreach (var measuremntInfo in mis)
+        foreach (var measurementInfo in DataDisplayInfos.MeasurementInfoList.OrderBy(x => x.Id))
         {
             var measurement = new Measurement
             {
-                Text = measuremntInfo.GetText(languageInfo),
-                Id = measuremntInfo.Id,
-                Name = measuremntInfo.Name,
+                Text = measurementInfo.GetText(languageInfo),
+                Id = measurementInfo.Id,
+                Name = measurementInfo.Name,
                 Action = Action.Add
             };
 
-            var pars = measuremntInfo.ParameterInfoList.OrderBy(x => x.Id);
+            var pars = measurementInfo.ParameterInfoList.OrderBy(x => x.Id);
             foreach (var parameterInfo in pars)
             {
                 var measPar = new MeasParameter
@@ -69,7 +68,7 @@ public class XmlMeasurementExporter
                 measurement.Parameters.Add(measPar);
             }
 
-            var subPars = measuremntInfo.SubParameterInfoList.OrderBy(x => x.Id);
+            var subPars = measurementInfo.SubParameterInfoList.OrderBy(x => x.Id);
             foreach (var subPar in subPars)
             {
                 var measPar = new MeasParameter
@@ -105,7 +104,7 @@ public class XmlMeasurementExporter
                 measurement.SubParameters.Add(measPar);
             }
 
-            var results = measuremntInfo.ResultInfoList.OrderBy(x => x.Id);
+            var results = measurementInfo.ResultInfoList.OrderBy(x => x.Id);
             foreach (var result in results)
             {
                 var measRes = new MeasResult
@@ -141,7 +140,7 @@ public class XmlMeasurementExporter
                 measurement.Results.Add(measRes);
             }
 
-            var subResults = measuremntInfo.SubResultInfoList.OrderBy(x => x.Id);
+            var subResults = measurementInfo.SubResultInfoList.OrderBy(x => x.Id);
             foreach (var subResult in subResults)
             {
                 var measRes = new MeasResult
@@ -175,7 +174,7 @@ public class XmlMeasurementExporter
 
             // Runs after all results exist; a limit whose result is not among this measurement's
             // results is skipped without error.
-            foreach (var resLimWithComp in measuremntInfo.ResultLimitWithComparerInfoList)
+            foreach (var resLimWithComp in measurementInfo.ResultLimitWithComparerInfoList)
             {
                 // If the measurement had no results, Results is still null and this lookup throws.
                 // SingleOrDefault also throws when two results share an Id.
@@ -185,25 +184,25 @@ public class XmlMeasurementExporter
                 {
                     // Single throws when the limit id is missing from the global limit list or
                     // appears more than once, so every referenced limit must exist exactly once.
-                    var resulLimes = DataDisplayInfos.MeasurementResultLimitInfoList.Single(e =>
+                    var resultLimit = DataDisplayInfos.MeasurementResultLimitInfoList.Single(e =>
                         e.Id == resLimWithComp.LimitInfo.Id);
 
                     // Unlike parameters and results, the limit's UnitPrefix is copied as is, so a
                     // null coded prefix stays null here.
                     var measLimit = new MeasLimit
                     {
-                        Id = resulLimes.Id,
-                        Name = resulLimes.Name,
-                        Unit = resulLimes.Unit.CodedValue,
-                        UnitPrefix = resulLimes.UnitPrefix.CodedValue,
+                        Id = resultLimit.Id,
+                        Name = resultLimit.Name,
+                        Unit = resultLimit.Unit.CodedValue,
+                        UnitPrefix = resultLimit.UnitPrefix.CodedValue,
                         Action = Action.Add,
                         Comparer = resLimWithComp.Comparer,
-                        DataType = resulLimes.ValueDataType.Name,
-                        Text = resulLimes.GetText(languageInfo)
+                        DataType = resultLimit.ValueDataType.Name,
+                        Text = resultLimit.GetText(languageInfo)
                     };
 
-                    var resulLimesValues = resulLimes.ValueInfoList.OrderBy(x => x.Id);
-                    foreach (ParameterValueInfo valueInfo in resulLimesValues)
+                    var resultLimitValues = resultLimit.ValueInfoList.OrderBy(x => x.Id);
+                    foreach (ParameterValueInfo valueInfo in resultLimitValues)
                     {
                         var measAtt = new MeasAttribute
                         {
@@ -221,7 +220,7 @@ public class XmlMeasurementExporter
 
             // Same as the result limits, but matched against sub-results; SubResults is null when
             // the measurement has none, and the lookup then throws.
-            foreach (var resLimWithComp in measuremntInfo.SubResultLimitWithComparerInfoList)
+            foreach (var resLimWithComp in measurementInfo.SubResultLimitWithComparerInfoList)
             {
                 var measureSubResult = measurement.SubResults
                     .SingleOrDefault(e => e.Id == resLimWithComp.ResultInfo.Id);
@@ -229,23 +228,23 @@ public class XmlMeasurementExporter
                 {
                     // Sub-result limits are looked up in the same global result limit list as
                     // result limits.
-                    var resulLimes = DataDisplayInfos.MeasurementResultLimitInfoList.Single(e =>
+                    var resultLimit = DataDisplayInfos.MeasurementResultLimitInfoList.Single(e =>
                         e.Id == resLimWithComp.LimitInfo.Id);
 
                     var measLimit = new MeasLimit
                     {
-                        Id = resulLimes.Id,
-                        Name = resulLimes.Name,
-                        Unit = resulLimes.Unit.CodedValue,
-                        UnitPrefix = resulLimes.UnitPrefix.CodedValue,
+                        Id = resultLimit.Id,
+                        Name = resultLimit.Name,
+                        Unit = resultLimit.Unit.CodedValue,
+                        UnitPrefix = resultLimit.UnitPrefix.CodedValue,
                         Action = Action.Add,
                         Comparer = resLimWithComp.Comparer,
-                        DataType = resulLimes.ValueDataType.Name,
-                        Text = resulLimes.GetText(languageInfo)
+                        DataType = resultLimit.ValueDataType.Name,
+                        Text = resultLimit.GetText(languageInfo)
                     };
 
-                    var resulLimesValues = resulLimes.ValueInfoList.OrderBy(x => x.Id);
-                    foreach (ParameterValueInfo valueInfo in resulLimesValues)
+                    var resultLimitValues = resultLimit.ValueInfoList.OrderBy(x => x.Id);
+                    foreach (ParameterValueInfo valueInfo in resultLimitValues)
                     {
                         var measAtt = new MeasAttribute
                         {
@@ -263,7 +262,7 @@ public class XmlMeasurementExporter
 
             // Graphs are exported after results and limits; they reference parameters and results
             // only by id through their axes.
-            foreach (var graph in measuremntInfo.GraphInfoList)
+            foreach (var graph in measurementInfo.GraphInfoList)
             {
                 var measGraph = new MeasGraph
                 {
@@ -276,7 +275,7 @@ public class XmlMeasurementExporter
 
                 foreach (var graphStream in graph.StreamInfoList)
                 {
-                    var measStram = new MeasStream
+                    var measStream = new MeasStream
                     {
                         Id = graphStream.Id,
                         Name = graphStream.Name,
@@ -311,10 +310,10 @@ public class XmlMeasurementExporter
                                 break;
                         }
 
-                        measStram.Axis.Add(measAxis);
+                        measStream.Axis.Add(measAxis);
                     }
 
-                    measGraph.Streams.Add(measStram);
+                    measGraph.Streams.Add(measStream);
                 }
 
                 // A measurement with no graphs keeps Graphs null, as with the other lazily created

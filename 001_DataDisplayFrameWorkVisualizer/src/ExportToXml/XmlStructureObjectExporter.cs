@@ -31,15 +31,15 @@ namespace DataDisplayFrameWorkVisualizer.ExportToXml
                 // Parent text and name are looked up by Id among the known structure objects; a
                 // parent Id with no match yields null text and name, but only Id and Action reach
                 // the output anyway.
-                foreach (var ddrParrent in structObject.ParentInfoList.OrderBy(x => x.StructureObjectId))
+                foreach (var ddrParent in structObject.ParentInfoList.OrderBy(x => x.StructureObjectId))
                 {
                     var parent = new StructureObject
                     {
                         Text = DataDisplayInfos.StructureObjectInfoList
-                        .FirstOrDefault(x => x.Id == ddrParrent.StructureObjectId)?.GetText(languageInfo),
-                        Id = ddrParrent.StructureObjectId,
+                        .FirstOrDefault(x => x.Id == ddrParent.StructureObjectId)?.GetText(languageInfo),
+                        Id = ddrParent.StructureObjectId,
                         Name = DataDisplayInfos.StructureObjectInfoList
-                        .FirstOrDefault(x => x.Id == ddrParrent.StructureObjectId)?.Name,
+                        .FirstOrDefault(x => x.Id == ddrParent.StructureObjectId)?.Name,
                         Action = Ion.Sdk.Dto.Base.Action.Add
                     };
 

@@ -13,12 +13,12 @@ namespace DataDisplayFrameWorkVisualizer.ExportToXml.CommonMethods
             var returnString = "\r\n\r\nPossible units: ";
             foreach (var unit in DataDisplayInfos.UnitInfoList)
             {
-                returnString += $"{"\r\n" + unit.CodedValue + $" [{unit.Name} - {unit.DisplayValue}]"}";
+                returnString += "\r\n" + unit.CodedValue + $" [{unit.Name} - {unit.DisplayValue}]";
             }
             returnString += "\r\n\r\nPossible unit prefixes: ";
             foreach (var prefix in DataDisplayInfos.UnitPrefixInfoList)
             {
-                returnString += $"{"\r\n" + prefix.CodedValue + $" [{prefix.Name}]"}";
+                returnString += "\r\n" + prefix.CodedValue + $" [{prefix.Name}]";
             }
 
             return returnString;
