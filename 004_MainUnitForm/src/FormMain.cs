@@ -104,7 +104,6 @@ namespace MainUnitForm
 		/// </summary>
 		private void initForMi3394()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			this.instrumentScreen.Location = new System.Drawing.Point(81, 81);
 			this.panelSimulator.BackgroundImage = global::MainUnitForm.Properties.Resources.MI_3394; // MI3394 button placements
 			this.panelSimulator.Size = new System.Drawing.Size(641, 766);
@@ -199,7 +198,6 @@ namespace MainUnitForm
 		/// </summary>
 		private void initForMi3290()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			this.instrumentScreen.Location = new System.Drawing.Point(81, 81);
 			this.panelSimulator.BackgroundImage = global::MainUnitForm.Properties.Resources.MI_3290;
 			this.panelSimulator.Size = new System.Drawing.Size(641, 776);
@@ -280,7 +278,6 @@ namespace MainUnitForm
 		/// </summary>
 		private void initForMi3280()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			this.instrumentScreen.Location = new System.Drawing.Point(81, 81);
 			this.panelSimulator.BackgroundImage = global::MainUnitForm.Properties.Resources.MI_3280;
 			this.panelSimulator.Size = new System.Drawing.Size(641, 776);
@@ -362,7 +359,6 @@ namespace MainUnitForm
 		/// </summary>
 		private void initForMi3360()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			this.instrumentScreen.Location = new System.Drawing.Point(55, 86);
 			this.panelSimulator.AutoScroll = false;
 			this.panelSimulator.BackgroundImage = global::MainUnitForm.Properties.Resources.MI_3360;
@@ -439,7 +435,6 @@ namespace MainUnitForm
 		/// </summary>
 		private void initForMi6601()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			this.instrumentScreen.Location = new System.Drawing.Point(55, 86);
 			this.panelSimulator.AutoScroll = false;
 			this.panelSimulator.BackgroundImage = global::MainUnitForm.Properties.Resources.MI_3360;
@@ -522,7 +517,7 @@ namespace MainUnitForm
 			this.instrumentScreen.BackColor = System.Drawing.Color.Black;
 			this.instrumentScreen.Location = new System.Drawing.Point(380, 125);
 			this.instrumentScreen.Name = "instrumentScreen";
-			this.instrumentScreen.Size = new System.Drawing.Size(480, 272);
+			this.instrumentScreen.Size = new System.Drawing.Size(InstrumentDisplay.ScreenWidth, InstrumentDisplay.ScreenHeight);
 
 			// With AutoScroll on, the panel shows scroll bars when its picture or labels reach
 			// past its visible area.
@@ -626,7 +621,7 @@ namespace MainUnitForm
 			this.instrumentScreen.BackColor = System.Drawing.Color.Black;
 			this.instrumentScreen.Location = new System.Drawing.Point(377, 140);
 			this.instrumentScreen.Name = "instrumentScreen";
-			this.instrumentScreen.Size = new System.Drawing.Size(480, 272);
+			this.instrumentScreen.Size = new System.Drawing.Size(InstrumentDisplay.ScreenWidth, InstrumentDisplay.ScreenHeight);
 
 			this.panelSimulator.AutoScroll = false;
 			this.panelSimulator.BackgroundImage = MainUnitForm.Properties.Resources.MI_3155;
@@ -731,7 +726,7 @@ namespace MainUnitForm
 			this.instrumentScreen.BackColor = System.Drawing.Color.Black;
 			this.instrumentScreen.Location = new System.Drawing.Point(377, 140);
 			this.instrumentScreen.Name = "instrumentScreen";
-			this.instrumentScreen.Size = new System.Drawing.Size(480, 272);
+			this.instrumentScreen.Size = new System.Drawing.Size(InstrumentDisplay.ScreenWidth, InstrumentDisplay.ScreenHeight);
 
 			this.panelSimulator.AutoScroll = false;
 			this.panelSimulator.BackgroundImage = MainUnitForm.Properties.Resources.MI_3288;
@@ -832,7 +827,6 @@ namespace MainUnitForm
 		/// </summary>
 		void initForMi3281()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			this.instrumentScreen.Location = new System.Drawing.Point(81, 81);
 			this.panelSimulator.BackgroundImage = global::MainUnitForm.Properties.Resources.MI_3281;
 			this.panelSimulator.Size = new System.Drawing.Size(641, 776);
@@ -910,7 +904,6 @@ namespace MainUnitForm
 
 		void initForMi3325()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
 			// The screen sits 4 pixels further left than in the other 641-wide layouts, and the
 			// key areas are shifted to match the MI_3325 picture.
 			this.instrumentScreen.Location = new System.Drawing.Point(77, 81);
@@ -995,7 +988,7 @@ namespace MainUnitForm
 			this.ClientSize = new System.Drawing.Size(641, 766);
 		}
 
-		private void Form1_Load(object sender, System.EventArgs e)
+		private void FormMain_Load(object sender, System.EventArgs e)
 		{
 			// The screen and the DLL pointers are handed over before EntryPoint is called. If
 			// these two calls move below EntryPoint, the library starts without them.
@@ -1127,7 +1120,7 @@ namespace MainUnitForm
 					// copy the main unit, possiby used by the program
 					filename="MainUnit.dll";
 					// If a source file is missing, File.Copy throws. The copies after it are then
-					// skipped, and the exception leaves Form1_Load.
+					// skipped, and the exception leaves FormMain_Load.
 					System.IO.File.Copy(filename,System.IO.Path.Combine(path, filename), true);
 					
 					// copy the EEPROM, used
@@ -1152,8 +1145,7 @@ namespace MainUnitForm
 				theButton.BackColor = System.Drawing.Color.Gray;
 				// The Tag holds a boxed ButtonID. Unboxing it to int gives the enum number, which
 				// goes to the library unchanged.
-				int id = (int)theButton.Tag;
-				buttonPress( id );	// send to main program
+				buttonPress( (int)theButton.Tag );	// send to main program
 			}
 		}
 
@@ -1267,7 +1259,7 @@ namespace MainUnitForm
 			return null;
 		}
 
-		private void Form1_KeyDown(object sender, KeyEventArgs e)
+		private void FormMain_KeyDown(object sender, KeyEventArgs e)
 		{
 			// The event args are passed as null, so button_MouseDown and button_MouseUp must never
 			// read e. Holding a key lets Windows repeat KeyDown, and each repeat sends another
@@ -1276,7 +1268,7 @@ namespace MainUnitForm
 			button_MouseDown(button, null); 
 		}
 
-		private void Form1_KeyUp(object sender, KeyEventArgs e)
+		private void FormMain_KeyUp(object sender, KeyEventArgs e)
 		{
 			// A key-up for a mapped key always sends buttonRelease, even if no matching press was
 			// sent.
@@ -1502,9 +1494,9 @@ namespace MainUnitForm
 			this.Name = "FormMain";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "mainUnit simulaton";
-			this.Load += new System.EventHandler(this.Form1_Load);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyDown);
-			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyUp);
+			this.Load += new System.EventHandler(this.FormMain_Load);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormMain_KeyDown);
+			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FormMain_KeyUp);
 			((System.ComponentModel.ISupportInitialize)(this.instrumentScreen)).EndInit();
 			this.panelSimulator.ResumeLayout(false);
 			this.panelSimulator.PerformLayout();
