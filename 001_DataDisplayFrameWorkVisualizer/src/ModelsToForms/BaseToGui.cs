@@ -80,7 +80,7 @@ namespace DataDisplayFrameWorkVisualizer.ModelsToForms
             NameColumn.AspectGetter = delegate (object rowObject)
             {
                 var aspectGetterValue = TreeListViewAspectGetter(rowObject);
-                if (!string.IsNullOrEmpty(aspectGetterValue) && !string.IsNullOrWhiteSpace(aspectGetterValue))
+                if (!string.IsNullOrWhiteSpace(aspectGetterValue))
                 {
                     return aspectGetterValue;
                 }
